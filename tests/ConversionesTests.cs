@@ -9,6 +9,8 @@ public class ConversionesTests
     public void DecBin_y_BinDec()
     {
         Assert.Equal("110", conversor.DecBin(6));
+        Assert.Equal("0", conversor.DecBin(0));
+        Assert.Equal("1", conversor.DecBin(1));
         Assert.Equal(5, conversor.BinDec("101"));
     }
 
@@ -16,6 +18,7 @@ public class ConversionesTests
     public void DecHex_y_HexDec()
     {
         Assert.Equal("FF", conversor.DecHex(255));
+        Assert.Equal("A", conversor.DecHex(10));
         Assert.Equal(26, conversor.HexDec("1A"));
     }
 

@@ -13,12 +13,12 @@ namespace vellatec
         {
             int punt;
             string num = "";
-            do
+            while (dato >= 2)
             {
                 punt = dato % 2;
                 num = ((char)(punt + 48)).ToString() + num;
                 dato /= 2;
-            } while (dato >= 2);
+            }
             // The loop stops when dato drops below 2, so the last remaining digit is prepended
             // here; this also makes 0 give "0". Example: 6 -> "110".
             num = ((char)(dato + 48)).ToString() + num;
@@ -42,7 +42,7 @@ namespace vellatec
         {
             int punt;
             string num = "";
-            do
+            while (dato >= 16)
             {
                 punt = dato % 16;
                 if (punt < 10)
@@ -55,7 +55,7 @@ namespace vellatec
                     num = ((char)(punt + 55)).ToString() + num;
                 }
                 dato /= 16;
-            } while (dato >= 16);
+            }
 
             //Codigo para saber si dato es < 10 o > 10
             if (dato < 10)

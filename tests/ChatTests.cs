@@ -40,6 +40,8 @@ public class ChatTests : IDisposable
         otroLado?.Dispose();
         cable.Kill();
         cable.WaitForExit();
+        File.Delete("/dev/ttyS90");
+        File.Delete("/dev/ttyS91");
         File.Delete(Config);
     }
 

@@ -55,19 +55,25 @@ public class ChatTests : IDisposable
         Control<MenuStrip>(frm, "Menu_1").Items[nombre].PerformClick();
     }
 
-    /// <summary>Opens Configuración and hands the dialog, once loaded, to enDialogo.</summary>
-    void Configurar(Action<Frm_Secundario> enDialogo)
+    /// <summary>Once a form that cual picks is open, hands it to hacer, from inside its modal loop.</summary>
+    static void CuandoAbra(Func<Form, bool> cual, Action<Form> hacer)
     {
         Timer reloj = new Timer { Interval = 100 };
         reloj.Tick += (s, e) =>
         {
-            Frm_Secundario dialogo = Application.OpenForms.OfType<Frm_Secundario>().FirstOrDefault();
-            if (dialogo == null)
+            Form abierto = Application.OpenForms.Cast<Form>().FirstOrDefault(cual);
+            if (abierto == null)
                 return;
             reloj.Dispose();
-            enDialogo(dialogo);
+            hacer(abierto);
         };
         reloj.Start();
+    }
+
+    /// <summary>Opens Configuración and hands the dialog, once loaded, to enDialogo.</summary>
+    void Configurar(Action<Frm_Secundario> enDialogo)
+    {
+        CuandoAbra(f => f is Frm_Secundario, f => enDialogo((Frm_Secundario)f));
         Pulsar("Btn_Config");
     }
 
@@ -92,17 +98,11 @@ public class ChatTests : IDisposable
     static Func<string> Responder(string boton)
     {
         string texto = null;
-        Timer reloj = new Timer { Interval = 100 };
-        reloj.Tick += (s, e) =>
+        CuandoAbra(f => f.GetType().Name == "MessageBoxForm", caixa =>
         {
-            Form caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-            if (caixa == null)
-                return;
-            reloj.Dispose();
             texto = (string)caixa.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caixa);
             caixa.Controls.OfType<Button>().First(b => b.Text == boton).PerformClick();
-        };
-        reloj.Start();
+        });
         return () => texto;
     }
 
@@ -169,11 +169,11 @@ public class ChatTests : IDisposable
     public void Enviar_escribe_la_linea_en_el_puerto_y_en_el_chat()
     {
         Conectar();
-        Control<TextBox>(frm, "Txt_Envio").Text = "Ola, ñá";
+        TextBox envio = Control<TextBox>(frm, "Txt_Envio");
+        envio.Text = "Ola, ñá";
         Control<Button>(frm, "Btn_Enviar").PerformClick();
         Assert.Equal("Ola, ñá", LineaDelOtroLado());
 
-        TextBox envio = Control<TextBox>(frm, "Txt_Envio");
         envio.Text = "Adeus";
         typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(envio, new object[] { new KeyEventArgs(Keys.Enter) });

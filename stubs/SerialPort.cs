@@ -2,7 +2,8 @@
 // Windows. Mono's own SerialPort cannot open a pseudo-terminal (its DTR and RTS ioctls fail) and
 // never raises DataReceived, so this one opens the device file that PortName names, reads it on a
 // background thread and raises DataReceived for what arrives. The line settings are kept as
-// given: a pty has no baud rate. Only the members that Freeport calls are here.
+// given, a pty having no baud rate; StopBits.None is refused, as the framework's SerialPort
+// refuses it. Only the members that Freeport calls are here.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -34,7 +35,17 @@ namespace System.IO.Ports
         public int BaudRate { get; set; } = 9600;
         public int DataBits { get; set; } = 8;
         public Parity Parity { get; set; } = Parity.None;
-        public StopBits StopBits { get; set; } = StopBits.One;
+        StopBits stopBits = StopBits.One;
+        public StopBits StopBits
+        {
+            get { return stopBits; }
+            set
+            {
+                if (value == StopBits.None)
+                    throw new ArgumentOutOfRangeException(nameof(StopBits));
+                stopBits = value;
+            }
+        }
         public Encoding Encoding { get; set; } = Encoding.ASCII;
         public bool IsOpen { get { return dispositivo != null; } }
 

@@ -36,7 +36,9 @@ public class ChatTests : IDisposable
 
     public void Dispose()
     {
-        frm.Dispose();
+        // All forms, so that a dialog left open by a failed test does not hold up the next one.
+        foreach (Form abierto in Application.OpenForms.Cast<Form>().ToArray())
+            abierto.Dispose();
         otroLado?.Dispose();
         cable.Kill();
         cable.WaitForExit();
@@ -143,26 +145,61 @@ public class ChatTests : IDisposable
         Assert.Equal(Parity.Even, frm.Puerto.Parity);
         Assert.Equal(StopBits.One, frm.Puerto.StopBits);
         XElement guardado = XDocument.Load(Config).Root;
-        Assert.Equal(new[] { Array.IndexOf(puertos, "/dev/ttyS90"), 5, 1, 2, 1 },
-            new[] { "Puerto", "Baudrate", "Databits", "Paridad", "Stopbits" }.Select(n => (int)guardado.Element(n)));
+        Assert.Equal(new[] { "/dev/ttyS90", "9600", "8", "2", "1" },
+            new[] { "Puerto", "Baudrate", "Databits", "Paridad", "Stopbits" }.Select(n => (string)guardado.Element(n)));
+    }
+
+    [Fact]
+    public void Conectar_sin_elegir_usa_los_valores_del_puerto_y_avisa_si_no_abre()
+    {
+        // One answer for one message box: the missing port's, or a wrong one at the first click.
+        Func<string> mostrado = Responder("OK");
+        Configurar(d =>
+        {
+            Control<ComboBox>(d, "Cmb_Puerto").Text = "/dev/ttyS90";
+            Control<Button>(d, "Btn_Conectar").PerformClick();
+        });
+        Assert.Null(mostrado());
+        Assert.True(frm.Puerto.IsOpen);
+        Assert.Equal(new object[] { 9600, 8, Parity.None, StopBits.One },
+            new object[] { frm.Puerto.BaudRate, frm.Puerto.DataBits, frm.Puerto.Parity, frm.Puerto.StopBits });
+
+        bool sigueAbierto = false;
+        Configurar(d =>
+        {
+            Control<ComboBox>(d, "Cmb_Puerto").Text = "/dev/ttyS89";
+            Control<Button>(d, "Btn_Conectar").PerformClick();
+            sigueAbierto = d.Visible;
+            d.Close();
+        });
+        Assert.Contains("/dev/ttyS89", mostrado());
+        Assert.True(sigueAbierto);
+        Assert.False(frm.Puerto.IsOpen);
+        Assert.Equal("/dev/ttyS90", (string)XDocument.Load(Config).Root.Element("Puerto"));
     }
 
     [Fact]
     public void Configuracion_vuelve_con_los_valores_guardados()
     {
         Configurar(d => Elegir(d, "/dev/ttyS91", 7, 0, 3, 2));
-        int[] elegidos = null;
-        string puerto = null;
+        // A baud rate typed in, not picked from the list.
         Configurar(d =>
         {
-            puerto = Control<ComboBox>(d, "Cmb_Puerto").Text;
-            elegidos = new[] { "Cmb_Baudrate", "Cmb_Databits", "Cmb_Paridad", "Cmb_Stopbits" }
-                .Select(n => Control<ComboBox>(d, n).SelectedIndex).ToArray();
+            Control<ComboBox>(d, "Cmb_Baudrate").Text = "14400";
+            Control<Button>(d, "Btn_Conectar").PerformClick();
+        });
+        string[] textos = null;
+        int[] elegidos = null;
+        Configurar(d =>
+        {
+            textos = new[] { "Cmb_Puerto", "Cmb_Baudrate", "Cmb_Databits" }.Select(n => Control<ComboBox>(d, n).Text).ToArray();
+            elegidos = new[] { "Cmb_Paridad", "Cmb_Stopbits" }.Select(n => Control<ComboBox>(d, n).SelectedIndex).ToArray();
             d.Close();
         });
 
-        Assert.Equal("/dev/ttyS91", puerto);
-        Assert.Equal(new[] { 7, 0, 3, 2 }, elegidos);
+        Assert.Equal(new[] { "/dev/ttyS91", "14400", "7" }, textos);
+        Assert.Equal(new[] { 3, 2 }, elegidos);
+        Assert.Equal(14400, frm.Puerto.BaudRate);
     }
 
     [Fact]

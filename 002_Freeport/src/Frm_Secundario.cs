@@ -18,22 +18,32 @@ namespace Freeport
 
         /// <summary>
         /// Close comes first because PortName cannot be changed on an open port; closing a closed
-        /// port does nothing. If a conversion or Open throws, config.xml is not written.
+        /// port does nothing. If a conversion, a setting or Open throws, its message is shown,
+        /// config.xml is not written and the dialog stays open to choose again.
         /// </summary>
         private void Btn_Conectar_Click(object sender, EventArgs e)
         {
             //Cerramos el puerto si estaba abierto
             Frm_Principal.frm_principal.Puerto.Close();
-            //le pasamos valores de configuración
-            Frm_Principal.frm_principal.Puerto.PortName = Cmb_Puerto.Text;
-            // Convert throws FormatException on empty or non-numeric text.
-            Frm_Principal.frm_principal.Puerto.BaudRate = Convert.ToInt32(Cmb_Baudrate.Text);
-            Frm_Principal.frm_principal.Puerto.DataBits = Convert.ToInt16(Cmb_Databits.Text);
-            // SelectedItem is a boxed enum value because these lists are bound to Enum.GetValues.
-            Frm_Principal.frm_principal.Puerto.Parity = (Parity)Cmb_Paridad.SelectedItem;
-            Frm_Principal.frm_principal.Puerto.StopBits = (StopBits)Cmb_Stopbits.SelectedItem;
-            //Abrimos el puerto
-            Frm_Principal.frm_principal.Puerto.Open();
+            try
+            {
+                //le pasamos valores de configuración
+                Frm_Principal.frm_principal.Puerto.PortName = Cmb_Puerto.Text;
+                // Convert throws FormatException on empty or non-numeric text.
+                Frm_Principal.frm_principal.Puerto.BaudRate = Convert.ToInt32(Cmb_Baudrate.Text);
+                Frm_Principal.frm_principal.Puerto.DataBits = Convert.ToInt16(Cmb_Databits.Text);
+                // SelectedItem is a boxed enum value because these lists are bound to Enum.GetValues.
+                Frm_Principal.frm_principal.Puerto.Parity = (Parity)Cmb_Paridad.SelectedItem;
+                Frm_Principal.frm_principal.Puerto.StopBits = (StopBits)Cmb_Stopbits.SelectedItem;
+                //Abrimos el puerto
+                Frm_Principal.frm_principal.Puerto.Open();
+            }
+            catch (Exception ex)
+            {
+                // A port that is missing or in use, or a value that the port refuses.
+                MessageBox.Show(ex.Message, "Conectar Puerto", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
 
             //Escritura del fichero XML
             //Creación del documento
@@ -44,18 +54,18 @@ namespace Freeport
             doc.AppendChild(elm);
             //Creación del elemento puerto y añadimos subelementos
             XmlElement puerto = doc.CreateElement("Puerto");
-            // Indexes are stored, not values, and are restored by position, so a saved port index
-            // points at whatever port holds that place in the next GetPortNames list. A -1 index
-            // is written as it is.
-            puerto.AppendChild(doc.CreateTextNode(Convert.ToString(Cmb_Puerto.SelectedIndex)));
+            // Port, baud rate and data bits are stored as their text, picked or typed, so the port
+            // is found by name whatever the next GetPortNames list holds. Parity and stop bits are
+            // stored as indexes in their enum lists.
+            puerto.AppendChild(doc.CreateTextNode(Cmb_Puerto.Text));
             elm.AppendChild(puerto);
             //Creación del elemento Baudrate y añadimos elementos nuevos
             XmlElement baudrate = doc.CreateElement("Baudrate");
-            baudrate.AppendChild(doc.CreateTextNode(Convert.ToString(Cmb_Baudrate.SelectedIndex)));
+            baudrate.AppendChild(doc.CreateTextNode(Cmb_Baudrate.Text));
             elm.AppendChild(baudrate);
             //Creación del elemento Databits y añadimos elementos nuevos
             XmlElement databits = doc.CreateElement("Databits");
-            databits.AppendChild(doc.CreateTextNode(Convert.ToString(Cmb_Databits.SelectedIndex)));
+            databits.AppendChild(doc.CreateTextNode(Cmb_Databits.Text));
             elm.AppendChild(databits);
             //Creación del elemento Paridad y añadimos elementos nuevos
             XmlElement paridad = doc.CreateElement("Paridad");
@@ -92,19 +102,23 @@ namespace Freeport
             //Cargamos la Lista de paridad y stopbits:
             Cmb_Paridad.DataSource = Enum.GetValues(typeof(Parity));
             Cmb_Stopbits.DataSource = Enum.GetValues(typeof(StopBits));
+            // Until a value is saved, the port's own defaults; the first stop-bits entry, None,
+            // is one that the port refuses.
+            Cmb_Baudrate.SelectedItem = "9600";
+            Cmb_Databits.SelectedItem = "8";
+            Cmb_Stopbits.SelectedItem = StopBits.One;
 
             //Comprobamos si existe el fichero, si es asi establecemos los valores guardados en el xml
             if (File.Exists(Application.StartupPath + "\\config.xml"))
             {
                 //Acceso al archivo y lectura de las propiedades de serie
                 XDocument doc = XDocument.Load(Application.StartupPath + "\\config.xml");
-                // Convert.ToByte accepts only 0 to 255, so a stored -1 throws; a missing element
-                // makes Element return null and Value throw.
+                // A missing element makes Element return null and Value throw.
                 foreach (var dato in doc.Descendants("Configuracion"))
                 {
-                    Cmb_Puerto.SelectedIndex = Convert.ToByte(dato.Element("Puerto").Value);
-                    Cmb_Baudrate.SelectedIndex = Convert.ToByte(dato.Element("Baudrate").Value);
-                    Cmb_Databits.SelectedIndex = Convert.ToByte(dato.Element("Databits").Value);
+                    Cmb_Puerto.Text = dato.Element("Puerto").Value;
+                    Cmb_Baudrate.Text = dato.Element("Baudrate").Value;
+                    Cmb_Databits.Text = dato.Element("Databits").Value;
                     Cmb_Paridad.SelectedIndex = Convert.ToByte(dato.Element("Paridad").Value);
                     Cmb_Stopbits.SelectedIndex = Convert.ToByte(dato.Element("Stopbits").Value);
                 }
